@@ -469,6 +469,7 @@ namespace SellaRex
         /// <param name="hi"></param>
         public override void Draw(Graphics graf, int xi, int yi, int wi, int hi)
         {
+            graf.DrawImage(m_bmpDraw, xi, yi, wi, hi);
         }
 
         /// <summary>
