@@ -242,7 +242,7 @@ namespace SellaRex
                 m_objectwrp.margin_top = 3;
                 m_objectwrp.margin_bottom = 3;
                 m_objectwrp.margin_left = 0;
-                m_objectwrp.margin_left = 0;
+                m_objectwrp.margin_right = 0;
                 m_objectwrp.IsFullWidth = -1;
             }
 
@@ -492,7 +492,7 @@ namespace SellaRex
         {
             strCSSObj += "#" + ObjectName + " .rsNav{position: absolute; bottom: 0px; z-index:10000;}\r\n";
             strCSSObj += "#" + ObjectName + " .rsArrow { height: 32px !important; top: 50% !important; } \r\n";
-            if (m_objectwrp.IsFullWidth == 1 &
+            if (m_objectwrp.IsFullWidth != 0 &
                 // Only in mobile version
                 m_kernel.isjQueryMobileVersion())
                 strCSSObj += "#" + ObjectName + " .LMCanvas, #" + ObjectName + " .LMCanvas > .object-is-container {width: 100%;}\r\n";
@@ -659,7 +659,7 @@ namespace SellaRex
                     {
                         title = "";
                     }
-                    titlesHolder += "$(\"#" + slideName + "\").append(\"<div class='rsTmb'>" + title + "</div>\");";
+                    titlesHolder += "$(\"#" + slideName + "\").append(\"<div class='rsTmb'>" + System.Web.HttpUtility.JavaScriptStringEncode(System.Net.WebUtility.HtmlEncode(title)) + "</div>\");";
                 }
             }
             string openobj = "$(\"#" + ObjectName + "\").css(\"opacity\",\"" + 1 + "\");";
@@ -1045,8 +1045,8 @@ namespace SellaRex
             base.ApplyPropertyBagToObject(ref jsonDataContent);
             try
             {
-                if (jsonDataContent.Contains("navigationType") && (string)jsonDataContent["navigationType"] != "NULL")
-                    this.m_content["navigationType"] = (int)jsonDataContent["navigationType"];
+                if (jsonDataContent.Contains("navigationType") && jsonDataContent["navigationType"].ToString() != "NULL")
+                    this.m_content["navigationType"] = int.Parse(jsonDataContent["navigationType"].ToString());
             } catch(Exception)
             {      
             }

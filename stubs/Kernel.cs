@@ -1,6 +1,6 @@
 // Stand-in for the website builder's kernel (LMHypKernelWrp11, KernManage), a host program that can't be had
 // here. Not the real builder: it keeps a page's objects in memory and does only what SellaRex and the example
-// host call. Undo and redraw calls are accepted and leave the objects as they are.
+// host call. Undo marks are counted; the other undo and redraw calls are accepted and leave the objects as they are.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -131,8 +131,13 @@ namespace LMHypKernelWrp11
             m_objects[name].MoveInParent(1, false);
         }
 
-        public void UndoPropertyMarkBegin(bool group) { }
-        public void UndoPropertyMarkEnd(bool group) { }
+        /// <summary>
+        /// The undo marks begun and not yet ended
+        /// </summary>
+        public int OpenUndoMarks { get; private set; }
+
+        public void UndoPropertyMarkBegin(bool group) { OpenUndoMarks++; }
+        public void UndoPropertyMarkEnd(bool group) { OpenUndoMarks--; }
         public void PushUndoModifyObject(ref object obj, bool group) { }
         public void ReflectPropertyChange(string name) { }
         public void ReflectSizeChange(string name) { }
@@ -155,7 +160,6 @@ namespace LMHypKernelWrp11
         private readonly CLMKernel m_kernel;
         private readonly List<CLMObject> m_childs = new List<CLMObject>();
         private CLMObject m_parent;
-        private bool m_fullWidth;
 
         public string objectname;
         public string dllname;
@@ -169,6 +173,11 @@ namespace LMHypKernelWrp11
         public bool Lock;
 
         /// <summary>
+        /// -1 (on) or 0 (off)
+        /// </summary>
+        public int IsFullWidth;
+
+        /// <summary>
         /// The plug-in object that manages this one, if any
         /// </summary>
         public KernelManageObject.CLMManageObject ManageObject;
@@ -178,15 +187,6 @@ namespace LMHypKernelWrp11
             m_kernel = kernel;
             objectname = name;
             dllname = dll;
-        }
-
-        /// <summary>
-        /// Written -1 (on) or 0 (off), read back 1 when on
-        /// </summary>
-        public int IsFullWidth
-        {
-            get { return m_fullWidth ? 1 : 0; }
-            set { m_fullWidth = value != 0; }
         }
 
         /// <summary>

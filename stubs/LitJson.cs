@@ -67,9 +67,27 @@ namespace LitJson
         public static implicit operator JsonData(bool value) { return new JsonData(value); }
         public static implicit operator JsonData(string value) { return new JsonData(value); }
 
-        public static explicit operator int(JsonData data) { return Convert.ToInt32(data.Value, CultureInfo.InvariantCulture); }
-        public static explicit operator string(JsonData data) { return Convert.ToString(data.Value, CultureInfo.InvariantCulture); }
-        public static explicit operator bool(JsonData data) { return Convert.ToBoolean(data.Value, CultureInfo.InvariantCulture); }
+        public static explicit operator int(JsonData data) { return data.As<int>(); }
+        public static explicit operator string(JsonData data) { return data.As<string>(); }
+        public static explicit operator bool(JsonData data) { return data.As<bool>(); }
+
+        /// <summary>
+        /// The value, which must be of that type
+        /// </summary>
+        private T As<T>()
+        {
+            if (!(Value is T))
+                throw new InvalidCastException("The JSON value is not a " + typeof(T).Name);
+            return (T)Value;
+        }
+
+        /// <summary>
+        /// A single value as text, an object as its JSON
+        /// </summary>
+        public override string ToString()
+        {
+            return m_members == null ? Convert.ToString(m_value, CultureInfo.InvariantCulture) : JsonMapper.ToJson(this);
+        }
 
         internal JToken ToToken()
         {
@@ -83,6 +101,8 @@ namespace LitJson
 
         internal static JsonData FromToken(JToken token)
         {
+            if (token.Type == JTokenType.Integer && (long)token >= int.MinValue && (long)token <= int.MaxValue)
+                return new JsonData((int)token);
             if (token is JValue)
                 return new JsonData(((JValue)token).Value);
             if (!(token is JObject))

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using LitJson;
 using LMHypKernelWrp11;
@@ -21,7 +22,7 @@ namespace SellaRex.Tests
                 JsonMapper.ToJson(desktop.m_content));
 
             CLMObject mobile = Host.Insert(new CLMKernelClass { MobileSite = true }).m_objectwrp;
-            Assert.Equal(new[] { 250, 200, (int)ILMKernel.DIRECTION.__Right, 3, 3, 0, 1 },
+            Assert.Equal(new[] { 250, 200, (int)ILMKernel.DIRECTION.__Right, 3, 3, 0, -1 },
                 new[] { mobile.w, mobile.h, mobile.floating, mobile.margin_top, mobile.margin_bottom, mobile.margin_left, mobile.IsFullWidth });
         }
 
@@ -38,7 +39,7 @@ namespace SellaRex.Tests
             Assert.True(Host.Load(loaded, json));
             Assert.Equal(json, JsonMapper.ToJson(loaded.m_content));
             Assert.True(loaded.m_extensibleChecked);
-            Assert.Equal(1, loaded.m_objectwrp.IsFullWidth);
+            Assert.Equal(-1, loaded.m_objectwrp.IsFullWidth);
         }
 
         [Fact]
@@ -66,7 +67,7 @@ namespace SellaRex.Tests
 
             Assert.Equal("Sunset", (string)copy.m_content["titles"]["LMCanvas1"]);
             Assert.Equal(1, (int)copy.m_content["navigationType"]);
-            Assert.Equal(1, copy.m_objectwrp.IsFullWidth);
+            Assert.Equal(-1, copy.m_objectwrp.IsFullWidth);
         }
 
         const string Rule = "#Diaporama1 {position:absolute;left:10px;top:20px;width:800px;height:300px;}";
@@ -127,6 +128,10 @@ namespace SellaRex.Tests
             Assert.Contains("slidesOrientation: 'vertical'});", script);
             Assert.EndsWith("$(\"#Diaporama1\").css(\"opacity\",\"1\");LMObjects[objindex++] = LMDiv(param);", script);
 
+            slideshow.m_content["titles"]["LMCanvas1"] = "Sunset \"at sea\" <3";
+            script = Host.Written(fio => slideshow.ExportToDHTML(fio, "Diaporama1", "param"));
+            Assert.Contains("$(\"#LMCanvas1\").append(\"<div class='rsTmb'>Sunset &quot;at sea&quot; &lt;3</div>\");", Regex.Unescape(script));
+
             slideshow.m_content["navigationType"] = (int)OBJDiaporama.NAVIGATION_TYPE.BULLETS;
             script = Host.Written(fio => slideshow.ExportToDHTML(fio, "Diaporama1", "param"));
             Assert.Contains("controlNavigation: 'bullets'", script);
@@ -184,6 +189,8 @@ namespace SellaRex.Tests
             Assert.Equal((int)OBJDiaporama.NAVIGATION_TYPE.BULLETS, (int)slideshow.m_content["navigationType"]);
             slideshow.ApplyPropertyBag("{\"navigationType\":\"NULL\"}");
             Assert.Equal((int)OBJDiaporama.NAVIGATION_TYPE.BULLETS, (int)slideshow.m_content["navigationType"]);
+            slideshow.ApplyPropertyBag("{\"navigationType\":3}");
+            Assert.Equal((int)OBJDiaporama.NAVIGATION_TYPE.TABS, (int)slideshow.m_content["navigationType"]);
         }
     }
 }

@@ -45,7 +45,7 @@ namespace SellaRex.Tests
             string[] slides = Host.Slides(slideshow);
             CLMObject added = Host.Object(slideshow, slides[1]);
             Assert.Equal(2, slides.Length);
-            Assert.Equal(new[] { 800, 300, 0, 1 }, new[] { added.w, added.h, added.floating, added.IsFullWidth });
+            Assert.Equal(new[] { 800, 300, 0, -1 }, new[] { added.w, added.h, added.floating, added.IsFullWidth });
             Assert.True(added.Lock);
             Assert.Equal(slides[1] + "  -  ", tab.lbxSelectSlide.Items[1]);
             Assert.Equal("", (string)slideshow.m_content["titles"][slides[1]]);
@@ -95,9 +95,11 @@ namespace SellaRex.Tests
             OBJDiaporama slideshow = Host.Insert(Host.Kernel, 3);
             string[] slides = Host.Slides(slideshow);
             TabDiaporama tab = Open(slideshow);
+            int undoMarks = Host.Kernel.OpenUndoMarks;
             tab.lbxSelectSlide.SelectedIndex = 0;
             tab.btnMoveUp.PerformClick();
             Assert.Equal(slides, Host.Slides(slideshow));
+            Assert.Equal(undoMarks, Host.Kernel.OpenUndoMarks);
             tab.btnMoveDown.PerformClick();
             Assert.Equal(new[] { slides[1], slides[0], slides[2] }, Host.Slides(slideshow));
             Assert.Equal(1, tab.lbxSelectSlide.SelectedIndex);
@@ -105,6 +107,7 @@ namespace SellaRex.Tests
             tab.lbxSelectSlide.SelectedIndex = 2;
             tab.btnMoveDown.PerformClick();
             Assert.Equal(slides[2], Host.Slides(slideshow)[2]);
+            Assert.Equal(undoMarks, Host.Kernel.OpenUndoMarks);
         }
 
         [Fact]
@@ -199,7 +202,7 @@ namespace SellaRex.Tests
             TabDiaporama tab = Open(slideshow);
             tab.cbxExtensible.Checked = true;
             Assert.True(slideshow.m_extensibleChecked);
-            Assert.Equal(new[] { 1, 1, 1 }, Host.Slides(slideshow).Select(name => Host.Object(slideshow, name).IsFullWidth)
+            Assert.Equal(new[] { -1, -1, -1 }, Host.Slides(slideshow).Select(name => Host.Object(slideshow, name).IsFullWidth)
                 .Concat(new[] { slideshow.m_objectwrp.IsFullWidth }));
 
             CLMObject container = Host.Kernel.CreateObject("Box", "LMBox.dll");

@@ -1458,6 +1458,7 @@ namespace SellaRex
 			}
 			catch (global::System.Exception)
 			{
+				m_kernel.UndoPropertyMarkEnd(false);
 			}
 		}
 
@@ -1601,7 +1602,10 @@ namespace SellaRex
 			m_kernel.PushUndoModifyObject(ref undoObj, false);
 			m_objwrp = (LMHypKernelWrp11.CLMObject)undoObj;
 			if (lbxSelectSlide.SelectedIndex == 0)
+			{
+				m_kernel.UndoPropertyMarkEnd(false);
 				return;
+			}
 			string slideName = getSelectedSlideName();
 			m_kernel.ZorderUP(slideName);
 			refreshLbxSelectSlide();
@@ -1618,7 +1622,10 @@ namespace SellaRex
 			m_kernel.PushUndoModifyObject(ref undoObj, false);
 			m_objwrp = (LMHypKernelWrp11.CLMObject)undoObj;
 			if (lbxSelectSlide.SelectedIndex == lbxSelectSlide.Items.Count - 1)
+			{
+				m_kernel.UndoPropertyMarkEnd(false);
 				return;
+			}
 			string slideName = getSelectedSlideName();
 			m_kernel.ZorderDOWN(slideName);
 			refreshLbxSelectSlide();
