@@ -1,6 +1,7 @@
 // Stand-in for the website builder's kernel (LMHypKernelWrp11, KernManage), a host program that can't be had
 // here. Not the real builder: it keeps a page's objects in memory and does only what SellaRex and the example
-// host call. Undo marks are counted; the other undo and redraw calls are accepted and leave the objects as they are.
+// host call. Undo marks are counted; the other undo and redraw calls are accepted and leave the objects as
+// they are.
 using System.Collections.Generic;
 using System.Linq;
 

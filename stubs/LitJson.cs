@@ -82,11 +82,11 @@ namespace LitJson
         }
 
         /// <summary>
-        /// A single value as text, an object as its JSON
+        /// A single value as text
         /// </summary>
         public override string ToString()
         {
-            return m_members == null ? Convert.ToString(m_value, CultureInfo.InvariantCulture) : JsonMapper.ToJson(this);
+            return Convert.ToString(Value, CultureInfo.InvariantCulture);
         }
 
         internal JToken ToToken()
