@@ -204,7 +204,7 @@ namespace SellaRex
             m_content["autoplay"] = (int)AUTOPLAY.NONE;
             m_content["orientation"] = (int)ORIENTATION.HORIZONTAL;
             m_content["transition"] = (int)TRANSITION.MOVE;
-            m_content["titles"] = new JsonData();
+            m_content["titles"] = JsonMapper.ToObject("{}");
         }
 
         /// <summary>
@@ -969,7 +969,7 @@ namespace SellaRex
         /// </summary>
         public void resetTitles()
         {
-            JsonData curTitles = new JsonData();
+            JsonData curTitles = JsonMapper.ToObject("{}");
             object names = null;
             m_objectwrp.GetChildsName(ref names);
             string[] childsname = (string[])names;

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using LitJson;
 using LMHypKernelWrp11;
 using LMWebCreatorKernelRes11;
 using Microsoft.VisualBasic;
@@ -81,7 +82,7 @@ namespace SellaRex.Tests
 
             Assert.Equal(new[] { slides[0], slides[2] }, Host.Slides(slideshow));
             Assert.Null(Host.Object(slideshow, slides[1]));
-            Assert.False(slideshow.m_content["titles"].Contains(slides[1]));
+            Assert.False(slideshow.m_content["titles"].ContainsKey(slides[1]));
             Assert.Equal(2, tab.lbxSelectSlide.Items.Count);
             Assert.True(tab.btnDeleteSlide.Enabled);
             tab.btnDeleteSlide.PerformClick();
@@ -223,6 +224,14 @@ namespace SellaRex.Tests
             {
                 Host.Kernel.MobileSite = false;
             }
+        }
+
+        [Fact]
+        public void WithNoSlidesTheTabKeepsTheTitlesAnEmptyObject()
+        {
+            OBJDiaporama slideshow = Host.Insert(Host.Kernel);
+            Open(slideshow);
+            Assert.EndsWith("\"titles\":{}}", JsonMapper.ToJson(slideshow.m_content));
         }
 
         [Fact]
