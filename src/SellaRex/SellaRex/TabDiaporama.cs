@@ -1366,16 +1366,16 @@ namespace SellaRex
 				return;
 			int i, loopTo = childnames.Length - 1;
 			string childname, slidetitle;
-			LMHypKernelWrp11.CLMObject pslizeobj = default;
+			LMHypKernelWrp11.CLMObject slidewrp = default;
 			for (i = 0; i <= loopTo; i++)
 			{
 				childname = childnames[i];
 				slidetitle = (string)m_obj.m_content["titles"][childname];
 				lbxSelectSlide.Items.Add(childname + "  -  " + slidetitle);
-				object slideObj = pslizeobj;
+				object slideObj = slidewrp;
 				m_kernel.GetObjectFromName(childname, ref slideObj);
-				pslizeobj = (LMHypKernelWrp11.CLMObject)slideObj;
-				if (pslizeobj.IsEditVisible)
+				slidewrp = (LMHypKernelWrp11.CLMObject)slideObj;
+				if (slidewrp.IsEditVisible)
 					idx = i;
 			}
 
@@ -1392,14 +1392,14 @@ namespace SellaRex
 			var childnames = (string[])childs;
 			int i, loopTo = childnames.Length - 1;
 			string childname;
-			LMHypKernelWrp11.CLMObject pslizeobj = default;
+			LMHypKernelWrp11.CLMObject slidewrp = default;
 			for (i = 0; i <= loopTo; i++)
 			{
 				childname = childnames[i];
-				object slideObj = pslizeobj;
+				object slideObj = slidewrp;
 				m_kernel.GetObjectFromName(childname, ref slideObj);
-				pslizeobj = (LMHypKernelWrp11.CLMObject)slideObj;
-				if (pslizeobj.IsEditVisible)
+				slidewrp = (LMHypKernelWrp11.CLMObject)slideObj;
+				if (slidewrp.IsEditVisible)
 					return i;
 			}
 
@@ -1464,7 +1464,7 @@ namespace SellaRex
 
 		private void deleteSelectedSlide(object sender, global::System.EventArgs e)
 		{
-			LMHypKernelWrp11.CLMObject pslizeobj = default;
+			LMHypKernelWrp11.CLMObject slidewrp = default;
 			if (m_blnInitDone == false)
 				return;
 			m_kernel.UndoPropertyMarkBegin(false);
@@ -1472,13 +1472,13 @@ namespace SellaRex
 			m_kernel.PushUndoModifyObject(ref undoObj, false);
 			m_objwrp = (LMHypKernelWrp11.CLMObject)undoObj;
 			m_kernel.UnSelectAll();
-			undoObj = pslizeobj;
+			undoObj = slidewrp;
 			m_kernel.GetObjectFromName(getSelectedSlideName(), ref undoObj);
-			pslizeobj = (LMHypKernelWrp11.CLMObject)undoObj;
-			undoObj = pslizeobj;
+			slidewrp = (LMHypKernelWrp11.CLMObject)undoObj;
+			undoObj = slidewrp;
 			m_kernel.PushUndoModifyObject(ref undoObj, false);
-			pslizeobj = (LMHypKernelWrp11.CLMObject)undoObj;
-			pslizeobj.Lock = false;
+			slidewrp = (LMHypKernelWrp11.CLMObject)undoObj;
+			slidewrp.Lock = false;
 			m_kernel.SelectObjectByName(getSelectedSlideName());
 			m_kernel.DeleteSelectObjets();
 			m_obj.resetTitles();
@@ -1636,7 +1636,7 @@ namespace SellaRex
 		private void cbxExtensible_CheckedChanged(object sender, global::System.EventArgs e)
 		{
 			object slidenames = default;
-			LMHypKernelWrp11.CLMObject pslizeobj = default;
+			LMHypKernelWrp11.CLMObject slidewrp = default;
 			if (m_blnInitDone == false)
 				return;
 			object undoObj = m_objwrp;
@@ -1649,10 +1649,10 @@ namespace SellaRex
 			m_objwrp.GetChildsName(ref slidenames);
 			foreach (string slideName in (global::System.Collections.IEnumerable)slidenames)
 			{
-				object slideObj = pslizeobj;
+				object slideObj = slidewrp;
 				m_kernel.GetObjectFromName(slideName, ref slideObj);
-				pslizeobj = (LMHypKernelWrp11.CLMObject)slideObj;
-				pslizeobj.IsFullWidth = (cbxExtensible.Checked ? 1 : 0) * -1;
+				slidewrp = (LMHypKernelWrp11.CLMObject)slideObj;
+				slidewrp.IsFullWidth = (cbxExtensible.Checked ? 1 : 0) * -1;
 			}
 
 			m_kernel.ReflectPropertyChange(m_objwrp.objectname);
