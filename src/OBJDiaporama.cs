@@ -235,8 +235,7 @@ namespace SellaRex
             InitializeContent();
 
             //fix for jQuery mobile app
-            bool isMobile = m_kernel.isjQueryMobileVersion();
-            if (isMobile)
+            if (m_kernel.isjQueryMobileVersion())
             {
                 m_objectwrp.floating = (int)CLMKernel.ILMKernel.DIRECTION.__Right;
                 m_objectwrp.margin_top = 3;

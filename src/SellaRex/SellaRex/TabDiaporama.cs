@@ -394,8 +394,7 @@ namespace SellaRex
 
 			// This call is required by the designer.
 			InitializeComponent();
-			bool isjQueryMobile = !m_kernel.isjQueryMobileVersion();
-			if (isjQueryMobile)
+			if (!m_kernel.isjQueryMobileVersion())
 			{
 				PanelName.Visible = false;
 			}
@@ -1273,8 +1272,7 @@ namespace SellaRex
 				return;
 
 			widget.floating = 0;
-			bool isjQueryMobile = !m_kernel.isjQueryMobileVersion();
-			if (isjQueryMobile)
+			if (!m_kernel.isjQueryMobileVersion())
 			{
 				widget.IsFullWidth = (cbxExtensible.Checked ? 1 : 0) * -1;
 			}
@@ -1665,8 +1663,7 @@ namespace SellaRex
 			object undoObj = m_objwrp;
 			m_kernel.PushUndoModifyObject(ref undoObj, false);
 			m_objwrp = (LMHypKernelWrp11.CLMObject)undoObj;
-			bool isjQueryMobile = m_kernel.isjQueryMobileVersion();
-			if (isjQueryMobile)
+			if (m_kernel.isjQueryMobileVersion())
 			{
 				extensibleNoticeLabel.Visible = false;
 				cbxExtensible.Enabled = false;
