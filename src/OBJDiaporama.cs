@@ -664,7 +664,7 @@ namespace SellaRex
             string openobj = "$(\"#" + ObjectName + "\").css(\"opacity\",\"" + 1 + "\");";
             if (!m_kernel.isjQueryMobileVersion() & this.m_extensibleChecked)
                 fio.WriteString("$('#" + userid + "').detach().appendTo('body');");
-            fio.WriteString(titlesHolder + command + openobj.ToString());
+            fio.WriteString(titlesHolder + command + openobj);
             if (m_kernel.isjQueryMobileVersion())
                 fio.WriteString(strBaseParam);
             else

@@ -388,7 +388,7 @@ namespace SellaRex
 			m_objwrp.GetKernel(ref kernelObj);
 			m_kernel = (LMHypKernelWrp11.CLMKernel)kernelObj;
 			m_kernel.GetAppliactionLanguage(ref lang);
-			string[] sp = lang.Split("-"[0]);
+			string[] sp = lang.Split('-');
 			lang = sp[0];
 			slang = sp[1];
 
@@ -1274,7 +1274,7 @@ namespace SellaRex
 			widget.floating = 0;
 			if (!m_kernel.isjQueryMobileVersion())
 			{
-				widget.IsFullWidth = (cbxExtensible.Checked ? 1 : 0) * -1;
+				widget.IsFullWidth = cbxExtensible.Checked ? -1 : 0;
 			}
 
 			m_objwrp.AddChild(widgetName);
@@ -1650,7 +1650,7 @@ namespace SellaRex
 				object slideObj = slidewrp;
 				m_kernel.GetObjectFromName(slideName, ref slideObj);
 				slidewrp = (LMHypKernelWrp11.CLMObject)slideObj;
-				slidewrp.IsFullWidth = (cbxExtensible.Checked ? 1 : 0) * -1;
+				slidewrp.IsFullWidth = cbxExtensible.Checked ? -1 : 0;
 			}
 
 			m_kernel.ReflectPropertyChange(m_objwrp.objectname);
