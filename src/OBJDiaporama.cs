@@ -3,10 +3,8 @@ using LMWebCreatorKernelRes11;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Resources;
-using System.Threading;
 using System.Windows.Forms;
 using CLMKernel = LMHypKernelWrp11;
 using CLMCanvas = LMCanvas;
@@ -104,12 +102,6 @@ namespace SellaRex
         /// </summary>
         public LMWebCreatorKernelRes11.VBHelpers m_vbh;
 
-        /// <summary>
-        /// the parent change event handler
-        /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private OnParentChangeEventHandler OnParentChangeEvent;
-
         // For rendering icons in the page
         /// <summary>
         /// The big shema used in the page diaporama objet
@@ -164,35 +156,7 @@ namespace SellaRex
         /// <summary>
         /// the parent change event
         /// </summary>
-        public event OnParentChangeEventHandler OnParentChange
-        {
-            add
-            {
-                OnParentChangeEventHandler onParentChangeEvent = OnParentChangeEvent;
-                OnParentChangeEventHandler onParentChangeEventHandler;
-                do
-                {
-                    onParentChangeEventHandler = onParentChangeEvent;
-                    OnParentChangeEventHandler onParentChangeEventHandler2 = (OnParentChangeEventHandler)
-                        Delegate.Combine(onParentChangeEventHandler, value);
-                    onParentChangeEvent = 
-                        Interlocked.CompareExchange(ref OnParentChangeEvent, onParentChangeEventHandler2, onParentChangeEventHandler);
-                } while ((object)onParentChangeEvent != onParentChangeEventHandler);
-            }
-            remove
-            {
-                OnParentChangeEventHandler onParentChangeEvent = OnParentChangeEvent;
-                OnParentChangeEventHandler onParentChangeEventHandler;
-                do
-                {
-                    onParentChangeEventHandler = onParentChangeEvent;
-                    OnParentChangeEventHandler onParentChangeEventHandler2 = (OnParentChangeEventHandler)
-                        Delegate.Remove(onParentChangeEventHandler, value);
-                    onParentChangeEvent = 
-                        Interlocked.CompareExchange(ref OnParentChangeEvent, onParentChangeEventHandler2, onParentChangeEventHandler);
-                } while ((object)onParentChangeEvent != onParentChangeEventHandler);
-            }
-        }
+        public event OnParentChangeEventHandler OnParentChange;
 
         /// <summary>
         /// Create a empty properties holders
@@ -1017,7 +981,7 @@ namespace SellaRex
                 m_extensibleEnabled = false;
             }
 
-            OnParentChangeEventHandler onParentChangeEvent = OnParentChangeEvent;
+            OnParentChangeEventHandler onParentChangeEvent = OnParentChange;
             if (onParentChangeEvent != null)
             {
                 onParentChangeEvent();
