@@ -862,11 +862,9 @@ namespace SellaRex
             for (int i = 0; i <= childsname.Length - 1; i++)
             {
                 string name = childsname[i];
-                object found = null;
-                m_kernel.GetObjectFromName(name, ref found);
                 try
                 {
-                    obj_layer = ( CLMCanvas.OBJCanvas)this.m_kernelmanage.GetManageObjectFromName(m_kernel, childsname[i]);
+                    obj_layer = ( CLMCanvas.OBJCanvas)this.m_kernelmanage.GetManageObjectFromName(m_kernel, name);
                     obj_layer.m_Title = (string)m_content["titles"][name];
                 }
                 catch (Exception)
