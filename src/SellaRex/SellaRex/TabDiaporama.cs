@@ -1362,10 +1362,9 @@ namespace SellaRex
 			var childnames = (string[])childs;
 			if (childnames.Length == 0)
 				return;
-			int i, loopTo = childnames.Length - 1;
 			string childname, slidetitle;
 			LMHypKernelWrp11.CLMObject slidewrp = default;
-			for (i = 0; i <= loopTo; i++)
+			for (int i = 0; i < childnames.Length; i++)
 			{
 				childname = childnames[i];
 				slidetitle = (string)m_obj.m_content["titles"][childname];
@@ -1388,10 +1387,9 @@ namespace SellaRex
 			object childs = null;
 			m_objwrp.GetChildsName(ref childs);
 			var childnames = (string[])childs;
-			int i, loopTo = childnames.Length - 1;
 			string childname;
 			LMHypKernelWrp11.CLMObject slidewrp = default;
-			for (i = 0; i <= loopTo; i++)
+			for (int i = 0; i < childnames.Length; i++)
 			{
 				childname = childnames[i];
 				object slideObj = slidewrp;
@@ -1446,8 +1444,7 @@ namespace SellaRex
 				int indexSlide = lbxSelectSlide.SelectedIndex;
 				m_obj.m_content["titles"][slideName] = mytitle;
 				lbxSelectSlide.Items[indexSlide] = slideName + " - " + mytitle;
-				LMCanvas.OBJCanvas slide = null;
-				slide = (LMCanvas.OBJCanvas)m_kernelmanage.GetManageObjectFromName(m_kernel, slideName);
+				LMCanvas.OBJCanvas slide = (LMCanvas.OBJCanvas)m_kernelmanage.GetManageObjectFromName(m_kernel, slideName);
 
 				slide.m_Title = mytitle;
 
@@ -1491,9 +1488,7 @@ namespace SellaRex
 			string slideName = getSelectedSlideName();
 			if (slideName == "")
 				return null;
-			KernelManageObject.CLMManageObject slide = null;
-			slide = m_kernelmanage.GetManageObjectFromName(m_kernel, slideName);
-			return (LMCanvas.OBJCanvas)slide;
+			return (LMCanvas.OBJCanvas)m_kernelmanage.GetManageObjectFromName(m_kernel, slideName);
 		}
 
 		private void setGradientVisibility()
