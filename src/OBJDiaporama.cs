@@ -625,7 +625,7 @@ namespace SellaRex
                     titlesHolder += "$(\"#" + slideName + "\").append(\"<div class='rsTmb'>" + System.Web.HttpUtility.JavaScriptStringEncode(System.Net.WebUtility.HtmlEncode(title)) + "</div>\");";
                 }
             }
-            string openobj = "$(\"#" + ObjectName + "\").css(\"opacity\",\"" + 1 + "\");";
+            string openobj = "$(\"#" + ObjectName + "\").css(\"opacity\",\"1\");";
             if (!m_kernel.isjQueryMobileVersion() & this.m_extensibleChecked)
                 fio.WriteString("$('#" + userid + "').detach().appendTo('body');");
             fio.WriteString(titlesHolder + command + openobj);
